@@ -53,20 +53,20 @@ namespace Misadex.WebModels
 
         public static MessageModel Success(string messagerHeader, string messageBody)
         {
-            return create(messagerHeader, messageBody, Misadex.WebModels.AlertType.Success);
+            return create(messagerHeader, messageBody, AlertType.Success);
         }
 
         public static MessageModel Warning(string messagerHeader, string messageBody)
         {
-            return create(messagerHeader, messageBody, Misadex.WebModels.AlertType.Warning);
+            return create(messagerHeader, messageBody, AlertType.Warning);
         }
         public static MessageModel Danger(string messagerHeader, string messageBody)
         {
-            return create(messagerHeader, messageBody, Misadex.WebModels.AlertType.Danger);
+            return create(messagerHeader, messageBody, AlertType.Danger);
         }
         public static MessageModel Info(string messagerHeader, string messageBody)
         {
-            return create(messagerHeader, messageBody, Misadex.WebModels.AlertType.Info);
+            return create(messagerHeader, messageBody, AlertType.Info);
         }
 
         private static MessageModel create(string messageHeader, string messageBody, AlertType alertType)
